@@ -23,6 +23,7 @@ using static SyleLia.RPC.Helper.Agent;
 using SyleLia.RPC.Update;
 using static SyleLia.RPC.Update.Update;
 using SyleLia.Services;
+using Task = System.Threading.Tasks.Task;
 
 namespace SyleLia
 {
@@ -399,7 +400,7 @@ namespace SyleLia
                                 _delegate.HandleOpenTerminal(payload.Command);
                             }
                         }
-                        else if (response.EventType == RPC.Helper.WatchEventType.Unknown)
+                        else if (response.EventType == RPC.Helper.WatchEventType.WetModalError)
                         {
                             if (response.Payload == null)
                             {
@@ -451,7 +452,7 @@ namespace SyleLia
                     {
                         var response = stream.Current;
                         log.Info("Upgrade client: Watch: pid={0} event={1}", _child.Id, response.EventType.ToString());
-                        if (response.EventType == RPC.Update.WatchEventType.WetUpdate)
+                        if (response.EventType == RPC.Update.WatchEventType.UpdateAvailable)
                         {
                             if (_delegate != null)
                             {
@@ -486,8 +487,8 @@ namespace SyleLia
                 using (var call = helperClient.UIActions())
                 {
                     
-                    // Set once per AgentHelper and never reset, so only the first UIActions stream
-                    // sends Start. Streams reopened after an RpcException go straight to reading.
+                    // Set once this stream has sent Start, and reset when the stream fails, so a
+                    // stream reopened after an RpcException begins with Start too.
                     if (!UIActionsStarted)
                     {
                         var reqStream = call.RequestStream;
@@ -529,6 +530,7 @@ namespace SyleLia
             {
                 // Attempt to re-Watch later
                 log.Error("Agent helper client: UI Actions Exception: pid={0} exception={1}", _child.Id, e.ToString());
+                UIActionsStarted = false;
 
                 await uiActionsWatchLater();
             }

@@ -28,6 +28,7 @@ namespace SyleLia
 
             dull = new Services.DullUpdater(_dispatcher);
             agent = new AgentHelper(_dispatcher);
+            AppDomain.CurrentDomain.ProcessExit += (sender, e) => agent.Close();
 
             var version = System.Diagnostics.FileVersionInfo.GetVersionInfo(System.Reflection.Assembly.GetExecutingAssembly().Location).ProductVersion;
             log.Info("SyleLia Version: {0}", version);

@@ -65,7 +65,15 @@ namespace SyleLia
                 var allowEveryoneRule = new MutexAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null), MutexRights.FullControl, AccessControlType.Allow);
                 var securitySettings = new MutexSecurity();
                 securitySettings.AddAccessRule(allowEveryoneRule);
-                mutex.SetAccessControl(securitySettings);
+                try
+                {
+                    mutex.SetAccessControl(securitySettings);
+                }
+                catch (PlatformNotSupportedException e)
+                {
+                    // No mutex ACLs on this platform (Mono): the mutex keeps its default access.
+                    log.Warn(e, "SingleInstanceApplication: mutex access control not supported");
+                }
 
                 bool weAcquiredMutex = false;
 

@@ -8,6 +8,36 @@ using scg = global::System.Collections.Generic;
 namespace SyleLia.RPC.Update {
 
   #region Messages
+  public sealed partial class WatchRequest : global::SyleLia.RPC.DescriptorMessage<WatchRequest> {
+    public static pbr::MessageDescriptor Descriptor { get { return global::SyleLia.RPC.Update.UpdateReflection.Descriptor.MessageTypes[0]; } }
+  }
+
+  public sealed partial class WatchEvent : global::SyleLia.RPC.DescriptorMessage<WatchEvent> {
+    public static pbr::MessageDescriptor Descriptor { get { return global::SyleLia.RPC.Update.UpdateReflection.Descriptor.MessageTypes[1]; } }
+    public WatchEventType EventType { get; set; }
+  }
+
+  public sealed partial class LatestVersionRequest : global::SyleLia.RPC.DescriptorMessage<LatestVersionRequest> {
+    public static pbr::MessageDescriptor Descriptor { get { return global::SyleLia.RPC.Update.UpdateReflection.Descriptor.MessageTypes[2]; } }
+  }
+
+  public sealed partial class LatestVersionResponse : global::SyleLia.RPC.DescriptorMessage<LatestVersionResponse> {
+    public static pbr::MessageDescriptor Descriptor { get { return global::SyleLia.RPC.Update.UpdateReflection.Descriptor.MessageTypes[3]; } }
+    public bool ShouldUpgrade { get; set; }
+    public string Version { get; set; } = "";
+    public string ReleaseNotes { get; set; } = "";
+  }
+
+  public sealed partial class PrepareRequest : global::SyleLia.RPC.DescriptorMessage<PrepareRequest> {
+    public static pbr::MessageDescriptor Descriptor { get { return global::SyleLia.RPC.Update.UpdateReflection.Descriptor.MessageTypes[4]; } }
+    public string Version { get; set; } = "";
+  }
+
+  public sealed partial class PrepareEvent : global::SyleLia.RPC.DescriptorMessage<PrepareEvent> {
+    public static pbr::MessageDescriptor Descriptor { get { return global::SyleLia.RPC.Update.UpdateReflection.Descriptor.MessageTypes[5]; } }
+    public PrepareEventType EventType { get; set; }
+    public string InstallerPath { get; set; } = "";
+  }
 
   #region Enums
   /// <summary>Holder for enum WatchEventType.</summary>

@@ -1,0 +1,8 @@
+namespace SyleLia
+{
+    public interface ISysTrayDelegate
+    {
+        void OnCheckForUpdates();
+        void OnOpenDashboard();
+    }
+}
