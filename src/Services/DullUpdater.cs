@@ -15,7 +15,8 @@ namespace SyleLia.Services
         private static readonly NLog.Logger log = NLog.LogManager.GetCurrentClassLogger();
 
         private readonly Dispatcher _dispatcher;
-        private UpdateMainWindow _window;
+        /// <summary>Activates the open update window; null when none is open.</summary>
+        private Func<bool> _activateWindow;
         private DateTime _remindAfter = DateTime.MinValue;
 
         public DullUpdater(Dispatcher dispatcher)
@@ -64,15 +65,15 @@ namespace SyleLia.Services
         {
             _dispatcher.Invoke(() =>
             {
-                if (_window != null)
+                if (_activateWindow != null)
                 {
-                    _window.Activate();
+                    _activateWindow();
                     return;
                 }
                 var window = new UpdateMainWindow();
                 window.ViewModel = new UpdateMainWindowViewModel(this, downloader, window.Close);
-                window.Closed += (sender, e) => _window = null;
-                _window = window;
+                window.Closed += (sender, e) => _activateWindow = null;
+                _activateWindow = window.Activate;
                 window.Show();
             });
         }
