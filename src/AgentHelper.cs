@@ -419,7 +419,7 @@ namespace SyleLia
             catch (RpcException e)
             {
                 // Attempt to re-Watch later
-                log.Error("Background client: Watch Exception: pid={0} _conf.Address={1} exception={2}", _child.Id, _conf.Address, e.ToString());
+                log.Error("Background client: Watch Exception: pid={0} _conf.Address={1} exception={2}", _child?.Id, _conf.Address, e.ToString());
 
                 // helperClientAsync is called again on retry, so after a respawn the new Watch
                 // waits for the new child's config.
@@ -465,7 +465,7 @@ namespace SyleLia
             catch (RpcException e)
             {
                 // Attempt to re-Watch later
-                log.Error("Upgrade client: Watch Exception: pid={0} exception={1}", _child.Id, e.ToString());
+                log.Error("Upgrade client: Watch Exception: pid={0} exception={1}", _child?.Id, e.ToString());
 
                 await updateWatchLater();
             }
@@ -529,7 +529,7 @@ namespace SyleLia
             catch (RpcException e)
             {
                 // Attempt to re-Watch later
-                log.Error("Agent helper client: UI Actions Exception: pid={0} exception={1}", _child.Id, e.ToString());
+                log.Error("Agent helper client: UI Actions Exception: pid={0} exception={1}", _child?.Id, e.ToString());
                 UIActionsStarted = false;
 
                 await uiActionsWatchLater();

@@ -28,6 +28,7 @@ namespace SyleLia
 
             dull = new Services.DullUpdater(_dispatcher);
             agent = new AgentHelper(_dispatcher);
+            // The tray's Exit ends the process with Environment.Exit: end the helper with it.
             AppDomain.CurrentDomain.ProcessExit += (sender, e) => agent.Close();
 
             var version = System.Diagnostics.FileVersionInfo.GetVersionInfo(System.Reflection.Assembly.GetExecutingAssembly().Location).ProductVersion;
