@@ -74,7 +74,15 @@ namespace SyleLia.Tests
             Data.Use();
             Data.Write("accounts.json", DataFolder.Accounts);
             Context.Init(new[] { "SyleLia.exe" });
-            // An event the app passes over: once the helper has taken it, its Watch is open.
+            WaitForWatch();
+        }
+
+        /// <summary>
+        /// Waits until the app watches its helper, so that the helper reports the changes made
+        /// from now on. The marker is an event the app passes over.
+        /// </summary>
+        public void WaitForWatch()
+        {
             Data.Write("inbox/watch-0.json", "{\"eventType\":\"WET_TASKS_UPDATE\"}");
             DataFolder.WaitUntil(() => !File.Exists(System.IO.Path.Combine(Data.Path, "inbox/watch-0.json")), "the app watches the helper");
         }

@@ -85,6 +85,7 @@ namespace SyleLia.Tests
                 }
             }
             Assert.Equal(2, app.Data.Requests<UIActionRequest>("UIActions").Count(r => r.Start != null));
+            app.WaitForWatch();
         }
     }
 }
