@@ -12,7 +12,7 @@ namespace SyleLia.Tests
             var info = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, program) + "\" " + arguments)
             {
                 UseShellExecute = false,
-                RedirectStandardOutput = true,
+                RedirectStandardOutput = arguments == "exit-path",
             };
             info.EnvironmentVariables["HOME"] = data.Path;
             info.EnvironmentVariables["SFT_STUB_DIR"] = data.Path;
@@ -36,10 +36,13 @@ namespace SyleLia.Tests
         {
             using (var app = run("SyleLia.Tests.exe", "exit-path", new DataFolder()))
             {
-                int helper;
-                while (!int.TryParse(app.StandardOutput.ReadLine(), out helper))
+                string line;
+                var helper = 0;
+                while ((line = app.StandardOutput.ReadLine()) != null && !int.TryParse(line, out helper))
                 {
                 }
+                Assert.NotNull(line);
+                app.StandardOutput.ReadToEndAsync();
                 Assert.True(app.WaitForExit(30000));
                 Assert.Equal(0, app.ExitCode);
                 DataFolder.WaitUntil(() => !running(helper), "the helper has ended");
