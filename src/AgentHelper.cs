@@ -182,6 +182,8 @@ namespace SyleLia
             log.Info("Background client: pid={0} terminated", child.Id);
 
             // Events from a replaced child are dropped by comparing against the current _child.
+            // A start in progress holds the lock until it has assigned _child, so wait for it.
+            lock (_child_lock) { }
             if (!sender.Equals(_child))
             {
                 // This Process object is no longer relevant;
@@ -220,7 +222,8 @@ namespace SyleLia
             // Every stdout line is taken as a complete config. A later line replaces the earlier
             // settings.
             var conf = JsonConvert.DeserializeObject<AgentConfig>(line, deserializeSettings);
-            if (hadError)
+            // A config without the CA gives no client, so it is bad output too.
+            if (hadError || String.IsNullOrEmpty(conf?.CA))
             {
                 // Bad output. Restart the child.
                 delay(restartAgent, 1000);
@@ -243,20 +246,24 @@ namespace SyleLia
             // The lock lets concurrent callers share one channel instead of each creating its own.
             lock (_syncRoot)
             {
-                if (_channel == null)
+                // Read once: a new config line may set _channel to null at any time.
+                var channel = _channel;
+                if (channel == null)
                 {
                     // Mutual TLS: the child's certificate and key identify this client, and the CA
                     // verifies the child.
                     var keyPair = new KeyCertificatePair(_conf.Certificate, _conf.PrivateKey);
                     var sslCreds = new SslCredentials(_conf.CA, keyPair);
-                    _channel = new Channel(_conf.Address, sslCreds);
+                    _channel = channel = new Channel(_conf.Address, sslCreds);
                 }
+                return channel;
             }
-            return _channel;
         }
 
         private void _child_OutputDataReceived(object sender, DataReceivedEventArgs e)
         {
+            // A start in progress holds the lock until it has assigned _child, so wait for it.
+            lock (_child_lock) { }
             if (!sender.Equals(_child))
             {
                 // This Process object is no longer relevant;
@@ -279,7 +286,8 @@ namespace SyleLia
         }
         private void _child_ErrorDataReceived(object sender, DataReceivedEventArgs e)
         {
-            log.Info("Background client: stderr pid={0} data={1}", _child.Id, e.Data);
+            // The sender's id: a replaced child's last stderr event may come while _child is null.
+            log.Info("Background client: stderr pid={0} data={1}", (sender as Process).Id, e.Data);
         }
 
         private async Task restartAgent()

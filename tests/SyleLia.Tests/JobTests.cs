@@ -1,6 +1,7 @@
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using Task = System.Threading.Tasks.Task;
 using System.Windows.Forms;
 using SyleLia.RPC.Helper;
@@ -85,6 +86,17 @@ namespace SyleLia.Tests
                 }
             }
             Assert.Equal(2, app.Data.Requests<UIActionRequest>("UIActions").Count(r => r.Start != null));
+            app.WaitForWatch();
+        }
+
+        [Fact]
+        public void AConfigLineWithoutCARespawnsTheHelperAndCallsStillGetAClient()
+        {
+            var first = DataFolder.Field<Process>(app.Agent, "_child");
+            typeof(AgentHelper).GetMethod("handleChildLine", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(app.Agent, new object[] { "{\"address\":\"localhost:1\"}" });
+            var call = Task.Run(() => app.Agent.HandleURL("sylelia://example.com/t/team/a/server/rdp"));
+            Assert.True(call.Wait(30000), "HandleURL got a client");
+            DataFolder.WaitUntil(() => DataFolder.Field<Process>(app.Agent, "_child") != first, "the helper is respawned");
             app.WaitForWatch();
         }
     }
