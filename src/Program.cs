@@ -166,8 +166,7 @@ namespace SyleLia
                 ReceiveTimeout = TimeSpan.FromSeconds(5),
             };
 
-            var address = _address;
-            var factory = new ChannelFactory<ISingleInstanceService>(binding, new EndpointAddress(address));
+            var factory = new ChannelFactory<ISingleInstanceService>(binding, new EndpointAddress(_address));
             ISingleInstanceService service = null;
 
             try
@@ -239,7 +238,7 @@ namespace SyleLia
             {
                 if (_dispatch != null)
                 {
-                    _dispatch.BeginInvoke(System.Windows.Threading.DispatcherPriority.Normal, new Action<string[]>(Program.AlreadyRunning), (object)args);
+                    _dispatch.BeginInvoke(System.Windows.Threading.DispatcherPriority.Normal, new Action<string[]>(Program.AlreadyRunning), args);
                 }
                 else
                 {

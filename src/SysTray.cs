@@ -11,11 +11,11 @@ namespace SyleLia
         MenuItem accountMenuItem;
         MenuItem openDashboardMenuItem;
 
-        private ISysTrayDelegate _d;
+        private ISysTrayDelegate _delegate;
 
         public SysTray(ISysTrayDelegate d)
         {
-            _d = d;
+            _delegate = d;
 
             accountMenuItem = new MenuItem("Not enrolled");
             accountMenuItem.Enabled = false;
@@ -55,12 +55,12 @@ namespace SyleLia
 
         private void OnOpenDashboard(object sender, EventArgs e)
         {
-            this._d.OnOpenDashboard();
+            this._delegate.OnOpenDashboard();
         }
 
         private void OnCheckForUpdates(object sender, EventArgs e)
         {
-            this._d.OnCheckForUpdates();
+            this._delegate.OnCheckForUpdates();
         }
 
         public void NotifyHandleURL()
