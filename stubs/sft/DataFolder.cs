@@ -35,6 +35,8 @@ namespace SftStandIn
 
         public string UpdateFile => System.IO.Path.Combine(Path, "update.json");
 
+        public string RequestsLog => System.IO.Path.Combine(Path, "requests.log");
+
         /// <summary>The file's text, or null when there is no such file.</summary>
         public static string Text(string file)
         {
@@ -69,7 +71,7 @@ namespace SftStandIn
         {
             lock (_logLock)
             {
-                File.AppendAllText(System.IO.Path.Combine(Path, "requests.log"), method + " " + formatter.Format(request) + "\n");
+                File.AppendAllText(RequestsLog, method + " " + formatter.Format(request) + "\n");
             }
         }
     }

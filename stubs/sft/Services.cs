@@ -131,7 +131,7 @@ namespace SftStandIn
                     await stream.WriteAsync(new PrepareEvent { EventType = PrepareEventType.Verifying });
                     // The installer records that it ran.
                     var installer = Path.Combine(data.Path, "installer-" + request.Version + ".sh");
-                    File.WriteAllText(installer, "#!/bin/sh\necho 'installer ran " + request.Version + "' >> '" + Path.Combine(data.Path, "requests.log") + "'\n");
+                    File.WriteAllText(installer, "#!/bin/sh\necho 'installer ran " + request.Version + "' >> '" + data.RequestsLog + "'\n");
                     System.Diagnostics.Process.Start("chmod", "+x '" + installer + "'").WaitForExit();
                     await stream.WriteAsync(new PrepareEvent { EventType = PrepareEventType.Done, InstallerPath = installer });
                 })
